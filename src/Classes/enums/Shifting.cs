@@ -1,0 +1,9 @@
+namespace TaldaLix.Classes.enums
+{
+    public enum Shifting
+    {
+        Day,
+        Night,
+        NoShift
+    }
+}

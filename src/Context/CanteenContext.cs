@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using LORVARASeldadorLibrary.API.Handlers;
+using TaldaLix.Classes;
+
+namespace TaldaLix.Context
+{
+    /// <summary>
+    /// The program's reads and writes on its MariaDB database. A list that cannot be read throws
+    /// after its message is logged; a write answers with the QueryHandler.
+    /// </summary>
+    public class CanteenContext
+    {
+        /// <summary>
+        /// Read when the context connects, so it follows the settings that Program.CheckRegistry
+        /// copies from the registry.
+        /// </summary>
+        private QueryHandler Connect()
+        {
+            Properties.Settings settings = Properties.Settings.Default;
+            return new QueryHandler(string.Format("Server={0};Database={1};User ID={2};Password={3}",
+                settings.SERVER, settings.DB, settings.USER, settings.PASSWORD));
+        }
+
+        private DataTable Select(string sql, Dictionary<string, object> parameters = null)
+        {
+            QueryHandler q = Connect();
+            DataTable table = q.Select(sql, parameters);
+            if (!q.IsSuccess)
+            {
+                Log.WriteLog(q.ErrorMessage);
+                throw new Exception(q.ErrorMessage);
+            }
+            return table;
+        }
+
+        private QueryHandler Execute(string sql, params Dictionary<string, object>[] parameterSets)
+        {
+            QueryHandler q = Connect().Execute(sql, parameterSets);
+            if (!q.IsSuccess) Log.WriteLog(q.ErrorMessage);
+            return q;
+        }
+
+        public DataTable ListFactories()
+        {
+            return Select("SELECT NAME FROM factories ORDER BY NAME");
+        }
+
+        public DataTable ListCanteens()
+        {
+            return Select("SELECT ID, CANTEEN FROM canteens ORDER BY CANTEEN");
+        }
+
+        /// <summary>
+        /// A second employee with the same EMPLOYEEID is refused with the server's message.
+        /// </summary>
+        public QueryHandler CreateEmployee(Employee employee)
+        {
+            return Execute("INSERT INTO employees (EMPLOYEEID, FIRSTNAME, LASTNAME, DEPARTMENT, SECTION, FACTORY, INCENTIVES, SHIFT, " +
+                "REGEMP, HASOTMEAL, ALLOWOT, MEALEVERYDAY, ISPRESENT, HASFREEMEAL, STATUS, ACNOS) VALUES (@EMPLOYEEID, @FIRSTNAME, " +
+                "@LASTNAME, @DEPARTMENT, @SECTION, @FACTORY, @INCENTIVES, @SHIFT, @REGEMP, @HASOTMEAL, @ALLOWOT, @MEALEVERYDAY, " +
+                "@ISPRESENT, @HASFREEMEAL, @STATUS, @ACNOS)",
+                new Dictionary<string, object>
+                {
+                    { "@EMPLOYEEID", employee.EMPLOYEEID }, { "@FIRSTNAME", employee.FIRSTNAME },
+                    { "@LASTNAME", employee.LASTNAME }, { "@DEPARTMENT", employee.DEPARTMENT },
+                    { "@SECTION", employee.SECTION }, { "@FACTORY", employee.FACTORY },
+                    { "@INCENTIVES", employee.INCENTIVES }, { "@SHIFT", employee.SHIFT.ToString() },
+                    { "@REGEMP", employee.REGEMP }, { "@HASOTMEAL", employee.HASOTMEAL },
+                    { "@ALLOWOT", employee.ALLOWOT }, { "@MEALEVERYDAY", employee.MEALEVERYDAY },
+                    { "@ISPRESENT", employee.ISPRESENT }, { "@HASFREEMEAL", employee.HASFREEMEAL },
+                    { "@STATUS", employee.STATUS }, { "@ACNOS", employee.Acnos }
+                });
+        }
+
+        /// <summary>
+        /// The account's permissions, or null when the user name and password match no account.
+        /// </summary>
+        public AccountPermission Login(string username, string password)
+        {
+            DataTable table = Select("SELECT CANUPDATEHASFREEMEAL, CANUPDATEALLOWOVERTIME, CANUPDATEISPRESENT, CANUPDATEMEALEVERYDAY, " +
+                "CANUPDATEENTITLEDREGULARMEAL, CANUPDATEEMPLOYEESTATUS FROM accounts WHERE USERNAME = @USERNAME AND PASSWORD = SHA2(@PASSWORD, 256)",
+                new Dictionary<string, object> { { "@USERNAME", username }, { "@PASSWORD", password } });
+            if (table.Rows.Count == 0) return null;
+            DataRow row = table.Rows[0];
+            return new AccountPermission
+            {
+                HASFREEMEAL = Convert.ToBoolean(row["CANUPDATEHASFREEMEAL"]),
+                ALLOWOT = Convert.ToBoolean(row["CANUPDATEALLOWOVERTIME"]),
+                ISPRESENT = Convert.ToBoolean(row["CANUPDATEISPRESENT"]),
+                MEALEVERYDAY = Convert.ToBoolean(row["CANUPDATEMEALEVERYDAY"]),
+                REGISTER = Convert.ToBoolean(row["CANUPDATEENTITLEDREGULARMEAL"]),
+                ACTIVE = Convert.ToBoolean(row["CANUPDATEEMPLOYEESTATUS"])
+            };
+        }
+    }
+}
