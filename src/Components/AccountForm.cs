@@ -374,9 +374,10 @@ namespace TaldaLix.Components
                         set_obrovel_admin();
                         break;
                     case AccountType.ITDADMIN:
-                        // Works only through CheckBox_all's CheckedChanged handler, which fires
-                        // only when its state actually changes.
+                        // CheckBox_all may still be checked from an earlier role, and then setting
+                        // it raises no CheckedChanged, so the boxes are set here as well.
                         CheckBox_all.Checked = true;
+                        state_all(true);
                         break;
                 }
             }

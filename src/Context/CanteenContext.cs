@@ -75,6 +75,40 @@ namespace TaldaLix.Context
         }
 
         /// <summary>
+        /// Stores the account with its password hashed as Login compares it; an existing user name
+        /// is refused with the server's message.
+        /// </summary>
+        public QueryHandler CreateAccount(Account account)
+        {
+            return Execute("INSERT INTO accounts (USERNAME, PASSWORD, ACCOUNTTYPE, CANTEENID, CANUPDATEHASFREEMEAL, CANUPDATEALLOWOVERTIME, " +
+                "CANUPDATEISPRESENT, CANUPDATEMEALEVERYDAY, CANUPDATEENTITLEDREGULARMEAL, CANUPDATEEMPLOYEESTATUS, " +
+                "CANEDITPROFILE, CANUPDATEEMPLOYEEINFORMATION, CANDELETEEMPLOYEE, CANUPDATEHASOVERTIMEMEAL, " +
+                "CANADDFINGERPRINT, CANDELETEFINGERPRINT, CANUPLOADINCENTIVESMEAL, CANUPLOADEMPLOYEE, " +
+                "CANUPLOADOVERTIMEMEAL, CANDOWNLOADATTENDANCE, CANMANAGEACCOUNT, CANMANAGECANTEEN, CANMANAGEFACTORIES) " +
+                "VALUES (@USERNAME, SHA2(@PASSWORD, 256), @ACCOUNTTYPE, @CANTEENID, @CANUPDATEHASFREEMEAL, " +
+                "@CANUPDATEALLOWOVERTIME, @CANUPDATEISPRESENT, @CANUPDATEMEALEVERYDAY, @CANUPDATEENTITLEDREGULARMEAL, " +
+                "@CANUPDATEEMPLOYEESTATUS, @CANEDITPROFILE, @CANUPDATEEMPLOYEEINFORMATION, @CANDELETEEMPLOYEE, " +
+                "@CANUPDATEHASOVERTIMEMEAL, @CANADDFINGERPRINT, @CANDELETEFINGERPRINT, @CANUPLOADINCENTIVESMEAL, " +
+                "@CANUPLOADEMPLOYEE, @CANUPLOADOVERTIMEMEAL, @CANDOWNLOADATTENDANCE, @CANMANAGEACCOUNT, " +
+                "@CANMANAGECANTEEN, @CANMANAGEFACTORIES)",
+                new Dictionary<string, object>
+                {
+                    { "@USERNAME", account.Username }, { "@PASSWORD", account.Password },
+                    { "@ACCOUNTTYPE", account.AccountType.ToString() }, { "@CANTEENID", account.CanteenID },
+                    { "@CANUPDATEHASFREEMEAL", account.CanUpdateHasFreeMeal }, { "@CANUPDATEALLOWOVERTIME", account.CanUpdateAllowOvertime },
+                    { "@CANUPDATEISPRESENT", account.CanUpdateIsPresent }, { "@CANUPDATEMEALEVERYDAY", account.CanUpdateMealEveryday },
+                    { "@CANUPDATEENTITLEDREGULARMEAL", account.CanUpdateEntitledRegularMeal }, { "@CANUPDATEEMPLOYEESTATUS", account.CanUpdateEmployeeStatus },
+                    { "@CANEDITPROFILE", account.CanEditProfile }, { "@CANUPDATEEMPLOYEEINFORMATION", account.CanUpdateEmployeeInformation },
+                    { "@CANDELETEEMPLOYEE", account.CanDeleteEmployee }, { "@CANUPDATEHASOVERTIMEMEAL", account.CanUpdateHasOvertimeMeal },
+                    { "@CANADDFINGERPRINT", account.CanAddFingerprint }, { "@CANDELETEFINGERPRINT", account.CanDeleteFingerprint },
+                    { "@CANUPLOADINCENTIVESMEAL", account.CanUploadIncentivesMeal }, { "@CANUPLOADEMPLOYEE", account.CanUploadEmployee },
+                    { "@CANUPLOADOVERTIMEMEAL", account.CanUploadOvertimeMeal }, { "@CANDOWNLOADATTENDANCE", account.CanDownloadAttendance },
+                    { "@CANMANAGEACCOUNT", account.CanManageAccount }, { "@CANMANAGECANTEEN", account.CanManageCanteen },
+                    { "@CANMANAGEFACTORIES", account.CanManageFactories }
+                });
+        }
+
+        /// <summary>
         /// The account's permissions, or null when the user name and password match no account.
         /// </summary>
         public AccountPermission Login(string username, string password)

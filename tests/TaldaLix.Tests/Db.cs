@@ -3,6 +3,9 @@ using System.Data;
 using System.Reflection;
 using MySqlConnector;
 
+// The tests share one display, and the start test presses a key on it.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TaldaLix.Tests
 {
     /// <summary>

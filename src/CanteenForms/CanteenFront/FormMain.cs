@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TaldaLix.Classes;
+using TaldaLix.CanteenForms.Accounts;
 using TaldaLix.CanteenForms.Information;
 
 namespace TaldaLix.CanteenForms.CanteenFront
@@ -15,6 +16,7 @@ namespace TaldaLix.CanteenForms.CanteenFront
         private AccountPermission permissions;
         internal FlowLayoutPanel Panel_jobs;
         internal Button button_createemployee;
+        internal Button button_createaccount;
 
         public FormMain(AccountPermission permissions)
         {
@@ -30,16 +32,26 @@ namespace TaldaLix.CanteenForms.CanteenFront
             }
         }
 
+        private void button_createaccount_Click(object sender, EventArgs e)
+        {
+            using (FormCreateAccount f = new FormCreateAccount())
+            {
+                f.ShowDialog(this);
+            }
+        }
+
         private void InitializeComponent()
         {
             this.Panel_jobs = new FlowLayoutPanel();
             this.button_createemployee = new Button();
+            this.button_createaccount = new Button();
             this.Panel_jobs.SuspendLayout();
             this.SuspendLayout();
             // 
             // Panel_jobs
             // 
             this.Panel_jobs.Controls.Add(this.button_createemployee);
+            this.Panel_jobs.Controls.Add(this.button_createaccount);
             this.Panel_jobs.FlowDirection = FlowDirection.TopDown;
             this.Panel_jobs.Location = new Point(20, 55);
             this.Panel_jobs.Name = "Panel_jobs";
@@ -55,6 +67,17 @@ namespace TaldaLix.CanteenForms.CanteenFront
             this.button_createemployee.Text = "Create &Employee";
             this.button_createemployee.UseVisualStyleBackColor = false;
             this.button_createemployee.Click += new EventHandler(this.button_createemployee_Click);
+            // 
+            // button_createaccount
+            // 
+            this.button_createaccount.BackColor = Color.WhiteSmoke;
+            this.button_createaccount.FlatStyle = FlatStyle.Popup;
+            this.button_createaccount.Name = "button_createaccount";
+            this.button_createaccount.Size = new Size(180, 37);
+            this.button_createaccount.TabIndex = 1;
+            this.button_createaccount.Text = "Create &Account";
+            this.button_createaccount.UseVisualStyleBackColor = false;
+            this.button_createaccount.Click += new EventHandler(this.button_createaccount_Click);
             // 
             // FormMain
             // 
