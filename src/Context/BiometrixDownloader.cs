@@ -76,9 +76,8 @@ namespace TaldaLix.Context
                                            + Minute.ToString() + ":"
                                            + Seconds.ToString();
 
-                            // Every record is tagged with the factory "PRD" here rather than the
-                            // FACTORY setting.
-                            addLogtoList(ref zkLogs, MachineNumber, stringTime, TimeStr, VerifyMode, _machine.IpAddress, "PRD");
+                            // Every record is tagged with the FACTORY setting.
+                            addLogtoList(ref zkLogs, MachineNumber, stringTime, TimeStr, VerifyMode, _machine.IpAddress, Properties.Settings.Default.FACTORY);
                         }
                     }
                     else
@@ -87,7 +86,7 @@ namespace TaldaLix.Context
                         while (zkem[Handle].GetGeneralLogDataStr(MachineNumber, ref EnrollNumber, ref VerifyMode,
                                 ref InOutMode, ref stringTime))
                         {
-                            addLogtoList(ref zkLogs, MachineNumber, stringTime, EnrollNumber.ToString(), VerifyMode, _machine.IpAddress, "PRD");
+                            addLogtoList(ref zkLogs, MachineNumber, stringTime, EnrollNumber.ToString(), VerifyMode, _machine.IpAddress, Properties.Settings.Default.FACTORY);
                         }
                     }
                 }

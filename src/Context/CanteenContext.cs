@@ -128,5 +128,28 @@ namespace TaldaLix.Context
                 ACTIVE = Convert.ToBoolean(row["CANUPDATEEMPLOYEESTATUS"])
             };
         }
+
+        public List<BioMetrixMachine> ListMachines()
+        {
+            List<BioMetrixMachine> machines = new List<BioMetrixMachine>();
+            foreach (DataRow row in Select("SELECT IPADDRESS FROM machines ORDER BY IPADDRESS").Rows)
+                machines.Add(new BioMetrixMachine { IpAddress = row["IPADDRESS"].ToString() });
+            return machines;
+        }
+
+        /// <summary>
+        /// Stores the downloaded records; a record that is already stored is not stored again.
+        /// </summary>
+        public QueryHandler SaveAttendance(List<MachineLog> logs)
+        {
+            if (logs.Count == 0) return new QueryHandler { IsSuccess = true };
+            return Execute("INSERT IGNORE INTO attendance (LOGTIME, ENROLLNO, MACHINENO, VERIFYMODE, IPADDRESS, FACTORY) " +
+                "VALUES (@LOGTIME, @ENROLLNO, @MACHINENO, @VERIFYMODE, @IPADDRESS, @FACTORY)",
+                logs.ConvertAll(log => new Dictionary<string, object>
+                {
+                    { "@LOGTIME", log.LogTime }, { "@ENROLLNO", log.EnrollNo }, { "@MACHINENO", log.MachineNo },
+                    { "@VERIFYMODE", log.VerifyMode }, { "@IPADDRESS", log.IpAddress }, { "@FACTORY", log.Factory }
+                }).ToArray());
+        }
     }
 }

@@ -55,3 +55,20 @@ CREATE TABLE IF NOT EXISTS accounts (
     CANMANAGEFACTORIES BOOLEAN NOT NULL DEFAULT FALSE,
     FOREIGN KEY (CANTEENID) REFERENCES canteens (ID)
 );
+
+-- The biometric machines that attendance is downloaded from.
+CREATE TABLE IF NOT EXISTS machines (
+    IPADDRESS VARCHAR(45) NOT NULL PRIMARY KEY
+);
+
+-- Downloaded attendance; a machine returns its whole log on every download, so a record already
+-- stored is kept once.
+CREATE TABLE IF NOT EXISTS attendance (
+    LOGTIME DATETIME NOT NULL,
+    ENROLLNO VARCHAR(30) NOT NULL,
+    MACHINENO INT NOT NULL,
+    VERIFYMODE INT NOT NULL,
+    IPADDRESS VARCHAR(45) NOT NULL,
+    FACTORY VARCHAR(50) NULL,
+    UNIQUE KEY (IPADDRESS, ENROLLNO, LOGTIME)
+);
