@@ -25,8 +25,8 @@ namespace LORVARASeldadorLibrary.API.Handlers
         }
 
         /// <summary>
-        /// Runs the statement once for each parameter set (once with none when none is given),
-        /// all in one transaction: either every run is stored or none is.
+        /// Runs the statement once for each parameter set, all in one transaction: either every
+        /// run is stored or none is. With no set, nothing runs.
         /// </summary>
         public QueryHandler Execute(string sql, params Dictionary<string, object>[] parameterSets)
         {
@@ -37,7 +37,7 @@ namespace LORVARASeldadorLibrary.API.Handlers
                     connection.Open();
                     using (MySqlTransaction transaction = connection.BeginTransaction())
                     {
-                        foreach (Dictionary<string, object> parameters in parameterSets.Length == 0 ? new Dictionary<string, object>[] { null } : parameterSets)
+                        foreach (Dictionary<string, object> parameters in parameterSets)
                         {
                             using (MySqlCommand command = Command(connection, sql, parameters))
                             {

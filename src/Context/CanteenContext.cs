@@ -142,7 +142,6 @@ namespace TaldaLix.Context
         /// </summary>
         public QueryHandler SaveAttendance(List<MachineLog> logs)
         {
-            if (logs.Count == 0) return new QueryHandler { IsSuccess = true };
             return Execute("INSERT IGNORE INTO attendance (LOGTIME, ENROLLNO, MACHINENO, VERIFYMODE, IPADDRESS, FACTORY) " +
                 "VALUES (@LOGTIME, @ENROLLNO, @MACHINENO, @VERIFYMODE, @IPADDRESS, @FACTORY)",
                 logs.ConvertAll(log => new Dictionary<string, object>
