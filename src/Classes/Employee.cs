@@ -27,5 +27,10 @@ namespace TaldaLix.Classes
         /// The bio account numbers from FormBioAc, as the text it shows them in.
         /// </summary>
         public string Acnos { get; set; }
+
+        /// <summary>
+        /// The template enrolled with Add Fingerprint, or null.
+        /// </summary>
+        public string FINGERPRINT { get; set; }
     }
 }

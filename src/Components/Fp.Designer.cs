@@ -5,6 +5,16 @@ namespace TaldaLix.Components
 {
     public class Fp : AxZKFPEngXControl.AxZKFPEngX
     {
+        /// <summary>
+        /// The label where the reader's events are told to the user.
+        /// </summary>
+        public Label StatusLabel { get; set; }
+
+        /// <summary>
+        /// The template of the last successful enrollment, or null.
+        /// </summary>
+        public string Template { get; private set; }
+
         public Fp()
         {
             InitializeComponent();
@@ -36,18 +46,30 @@ namespace TaldaLix.Components
 
         private void Fp_OnEnroll(object sender, IZKFPEngXEvents_OnEnrollEvent e)
         {
+            if (e.actionResult)
+            {
+                this.Template = this.GetTemplateAsString();
+                this.StatusLabel.Text = "Fingerprint enrolled.";
+            }
+            else
+            {
+                this.StatusLabel.Text = "Fingerprint enrollment failed.";
+            }
         }
 
         private void Fp_OnFingerLeaving(object sender, EventArgs e)
         {
+            this.StatusLabel.Text = "Finger lifted.";
         }
 
         private void Fp_OnFingerTouching(object sender, EventArgs e)
         {
+            this.StatusLabel.Text = "Finger on the reader...";
         }
 
         private void Fp_OnImageReceived(object sender, IZKFPEngXEvents_OnImageReceivedEvent e)
         {
+            this.StatusLabel.Text = "Fingerprint image received.";
         }
     }
 }

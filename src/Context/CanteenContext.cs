@@ -58,9 +58,9 @@ namespace TaldaLix.Context
         public QueryHandler CreateEmployee(Employee employee)
         {
             return Execute("INSERT INTO employees (EMPLOYEEID, FIRSTNAME, LASTNAME, DEPARTMENT, SECTION, FACTORY, INCENTIVES, SHIFT, " +
-                "REGEMP, HASOTMEAL, ALLOWOT, MEALEVERYDAY, ISPRESENT, HASFREEMEAL, STATUS, ACNOS) VALUES (@EMPLOYEEID, @FIRSTNAME, " +
+                "REGEMP, HASOTMEAL, ALLOWOT, MEALEVERYDAY, ISPRESENT, HASFREEMEAL, STATUS, ACNOS, FINGERPRINT) VALUES (@EMPLOYEEID, @FIRSTNAME, " +
                 "@LASTNAME, @DEPARTMENT, @SECTION, @FACTORY, @INCENTIVES, @SHIFT, @REGEMP, @HASOTMEAL, @ALLOWOT, @MEALEVERYDAY, " +
-                "@ISPRESENT, @HASFREEMEAL, @STATUS, @ACNOS)",
+                "@ISPRESENT, @HASFREEMEAL, @STATUS, @ACNOS, @FINGERPRINT)",
                 new Dictionary<string, object>
                 {
                     { "@EMPLOYEEID", employee.EMPLOYEEID }, { "@FIRSTNAME", employee.FIRSTNAME },
@@ -70,7 +70,8 @@ namespace TaldaLix.Context
                     { "@REGEMP", employee.REGEMP }, { "@HASOTMEAL", employee.HASOTMEAL },
                     { "@ALLOWOT", employee.ALLOWOT }, { "@MEALEVERYDAY", employee.MEALEVERYDAY },
                     { "@ISPRESENT", employee.ISPRESENT }, { "@HASFREEMEAL", employee.HASFREEMEAL },
-                    { "@STATUS", employee.STATUS }, { "@ACNOS", employee.Acnos }
+                    { "@STATUS", employee.STATUS }, { "@ACNOS", employee.Acnos },
+                    { "@FINGERPRINT", employee.FINGERPRINT }
                 });
         }
 

@@ -205,11 +205,23 @@ namespace TaldaLix.CanteenForms.Information
         
         private void Button8_Click(object sender, EventArgs e)
         {
+            this.TextBox_icentives.Text = (Convert.ToInt32(this.TextBox_icentives.Text) + 1).ToString();
+        }
+
+        private void Button7_Click(object sender, EventArgs e)
+        {
+            this.TextBox_icentives.Text = Math.Max(Convert.ToInt32(this.TextBox_icentives.Text) - 1, 0).ToString();
         }
 
         private void Button3_Click(object sender, EventArgs e)
         {
-            
+            TaldaLix.CanteenForms.BioAc.FormFingerprint f = new TaldaLix.CanteenForms.BioAc.FormFingerprint();
+            f.ShowDialog();
+            if (f.Saved && f.GetTemplate != null)
+            {
+                this._EmployeeInfo.FINGERPRINT = f.GetTemplate;
+                this.toolStripStatusLabel1.Text = "Fingerprint added";
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -513,6 +525,7 @@ namespace TaldaLix.CanteenForms.Information
             this.Button7.TabIndex = 44;
             this.Button7.Text = "-";
             this.Button7.UseVisualStyleBackColor = false;
+            this.Button7.Click += new EventHandler(this.Button7_Click);
             // 
             // label6
             // 
