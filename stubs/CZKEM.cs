@@ -3,6 +3,7 @@
 // "<ip address>.txt" in the folder that the ZKEM_DEVICES environment variable names. Its first
 // line is the machine kind ("TFT" for a TFT machine, anything else for the others); each further
 // line is one record: user id, verify mode, in/out mode, time ("yyyy-M-d H:m:s"), comma-separated.
+// A machine takes one connection at a time: until Disconnect, another Connect_Net to it fails.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,18 +12,34 @@ namespace zkemkeeper
 {
     public class CZKEM
     {
+        private static readonly HashSet<string> connected = new HashSet<string>();
         private string[] lines;
         private int next;
+        private string ipAddress;
 
         public int MachineNumber { get { return 1; } }
 
-        /// <summary>False when the machine has no file (cannot be reached).</summary>
+        /// <summary>False when the machine has no file (cannot be reached) or is still connected.</summary>
         public bool Connect_Net(string ipAddress, int port)
         {
             string path = Path.Combine(Environment.GetEnvironmentVariable("ZKEM_DEVICES") ?? ".", ipAddress + ".txt");
             if (!File.Exists(path)) return false;
+            lock (connected)
+            {
+                if (!connected.Add(ipAddress)) return false;
+            }
+            this.ipAddress = ipAddress;
             lines = File.ReadAllLines(path);
             return true;
+        }
+
+        public void Disconnect()
+        {
+            lock (connected)
+            {
+                connected.Remove(ipAddress);
+            }
+            ipAddress = null;
         }
 
         public bool ReadAllGLogData(int machineNumber)

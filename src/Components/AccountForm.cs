@@ -125,7 +125,7 @@ namespace TaldaLix.Components
             CanDeleteFingerprint = true;
             CanUpdateEmployeeStatus = true;
             CanUploadIncentivesMeal = true;
-            CanUploadIncentivesMeal = true;
+            CanUploadOvertimeMeal = true;
             CanDownloadAttendance = true;
         }
 

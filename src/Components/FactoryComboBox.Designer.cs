@@ -43,7 +43,7 @@ namespace TaldaLix.Components
             }
             catch (Exception om)
             {
-                MessageBox.Show("Factory loading error occured", om.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(om.Message, "Factory loading error occured", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -90,6 +90,7 @@ namespace TaldaLix.Context
                         }
                     }
                 }
+                zkem[Handle].Disconnect();
             }
 
             return zkLogs;

@@ -34,11 +34,11 @@ namespace TaldaLix.Tests
                 f.AccountType = AccountType.ITDADMIN;
                 Assert.Equal("1111111111111111111", Boxes(f));
                 f.AccountType = AccountType.HRDUSER;
-                Assert.Equal("1101111111111001000", Boxes(f));
+                Assert.Equal("1101111111111011000", Boxes(f));
                 f.AccountType = AccountType.ITDADMIN;
                 Assert.Equal("1111111111111111111", Boxes(f));
                 f.AccountType = AccountType.HRDADMIN;
-                Assert.Equal("1111111111111001000", Boxes(f));
+                Assert.Equal("1111111111111011000", Boxes(f));
                 f.AccountType = AccountType.ACCOUNTING;
                 Assert.Equal("0000000000000000000", Boxes(f));
             }

@@ -24,8 +24,9 @@ namespace TaldaLix.Tests
             File.WriteAllLines(Path.Combine(folder, "127.0.0.23.txt"), new[] { "BW", "2001,15,0,2026-12-07 06:58:11", "2002,15,0,2026-02-30 07:00:00" });
             Environment.SetEnvironmentVariable("ZKEM_DEVICES", folder);
 
-            List<MachineLog> logs = BiometrixDownloader.downloadAll(new[] { "127.0.0.21", "127.0.0.22", "127.0.0.23" }
-                .Select(ip => new BioMetrixMachine { IpAddress = ip }).ToList());
+            List<BioMetrixMachine> machines = new[] { "127.0.0.21", "127.0.0.22", "127.0.0.23" }
+                .Select(ip => new BioMetrixMachine { IpAddress = ip }).ToList();
+            List<MachineLog> logs = BiometrixDownloader.downloadAll(machines);
 
             Assert.Equal(new[]
             {
@@ -33,6 +34,9 @@ namespace TaldaLix.Tests
                 "127.0.0.21 1002 1 1 2026-12-07 07:05:40 SEW",
                 "127.0.0.23 2001 1 15 2026-12-07 06:58:11 SEW"
             }, logs.Select(l => string.Join(" ", l.IpAddress, l.EnrollNo, l.MachineNo, l.VerifyMode, l.LogTime.ToString("yyyy-MM-dd HH:mm:ss"), l.Factory)));
+            // A machine takes one connection at a time, so it is reached again only if the first
+            // download disconnected.
+            Assert.Equal(logs.Count, BiometrixDownloader.downloadAll(machines).Count);
         }
 
         [Fact]

@@ -163,6 +163,7 @@ namespace TaldaLix.CanteenForms.Information
                 this._EmployeeInfo.Acnos = f.GetBioAcnos;
                 this.TextBox_bioacno.Text = this._EmployeeInfo.Acnos.ToString();
             }
+            f.Dispose();
         }
 
         private void thread_create_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -174,9 +175,12 @@ namespace TaldaLix.CanteenForms.Information
         private void thread_create_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             LORVARASeldadorLibrary.API.Handlers.QueryHandler q = new LORVARASeldadorLibrary.API.Handlers.QueryHandler();
-            // If CreateEmployee threw, reading e.Result rethrows that error here instead of
-            // showing the failure message.
-            q = (LORVARASeldadorLibrary.API.Handlers.QueryHandler)e.Result;
+            // If CreateEmployee threw, reading e.Result would rethrow that error here, so its
+            // message is shown as the failure instead.
+            if (e.Error != null)
+                q.ErrorMessage = e.Error.Message;
+            else
+                q = (LORVARASeldadorLibrary.API.Handlers.QueryHandler)e.Result;
             if (q.IsSuccess)
             {
                 MessageBox.Show(this,"Employee information successfully created.","Success",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
