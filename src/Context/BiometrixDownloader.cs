@@ -29,14 +29,10 @@ namespace TaldaLix.Context
         {
             List<MachineLog> zkLogs = new List<MachineLog>();
 
-            zkemkeeper.CZKEM[] zkem = new zkemkeeper.CZKEM[1];
-
-            int Handle = 0;
             int MachineNumber = 0;
             int EnrollNumber = 0;
-            int EMachineNumber = 0;
             int VerifyMode = 0;
-            string TimeStr = string.Empty;
+            string UserID = string.Empty;
             int InOutMode = 0;
             int Year = 0;
             int Month = 0;
@@ -48,49 +44,48 @@ namespace TaldaLix.Context
             string stringTime = string.Empty;
 
 
-            // Only one device object is used, at index 0, so Handle always stays 0.
-            zkem[Handle] = new zkemkeeper.CZKEM();
+            zkemkeeper.CZKEM zkem = new zkemkeeper.CZKEM();
 
             // Port 4370 is fixed for every machine. When the connection fails, an empty list comes
             // back with no error.
-            if (zkem[Handle].Connect_Net(_machine.IpAddress, 4370))
+            if (zkem.Connect_Net(_machine.IpAddress, 4370))
             {
-                MachineNumber = zkem[Handle].MachineNumber;
+                MachineNumber = zkem.MachineNumber;
 
 
-                if (zkem[Handle].ReadAllGLogData(MachineNumber))
+                if (zkem.ReadAllGLogData(MachineNumber))
                 {
-                    // TFT machines report the user ID as a string (TimeStr) and the time as
+                    // TFT machines report the user ID as a string and the time as
                     // separate parts; other machines give a numeric enroll number and a ready-made
                     // time string.
-                    if (zkem[Handle].IsTFTMachine(MachineNumber)) // SSR_GetGeneralLogData
+                    if (zkem.IsTFTMachine(MachineNumber)) // SSR_GetGeneralLogData
                     {
-                        while (zkem[Handle].SSR_GetGeneralLogData(MachineNumber, out TimeStr, out VerifyMode, out InOutMode, out Year, out Month, out day, out Hour, out Minute, out Seconds, ref WorkCode))
+                        while (zkem.SSR_GetGeneralLogData(MachineNumber, out UserID, out VerifyMode, out InOutMode, out Year, out Month, out day, out Hour, out Minute, out Seconds, ref WorkCode))
                         {
                             // The parts are not zero-padded, e.g. 2023, 5, 7, 8, 3, 9 gives
                             // "2023-5-7 8:3:9", which Convert.ToDateTime then parses.
-                            stringTime = Convert.ToInt32(Year).ToString() + "-"
-                                           + Convert.ToInt32(Month).ToString() + "-"
-                                           + Convert.ToInt32(day).ToString() + " "
+                            stringTime = Year.ToString() + "-"
+                                           + Month.ToString() + "-"
+                                           + day.ToString() + " "
                                            + Hour.ToString() + ":"
                                            + Minute.ToString() + ":"
                                            + Seconds.ToString();
 
                             // Every record is tagged with the FACTORY setting.
-                            addLogtoList(ref zkLogs, MachineNumber, stringTime, TimeStr, VerifyMode, _machine.IpAddress, Properties.Settings.Default.FACTORY);
+                            addLogtoList(ref zkLogs, MachineNumber, stringTime, UserID, VerifyMode, _machine.IpAddress, Properties.Settings.Default.FACTORY);
                         }
                     }
                     else
                     {
 
-                        while (zkem[Handle].GetGeneralLogDataStr(MachineNumber, ref EnrollNumber, ref VerifyMode,
+                        while (zkem.GetGeneralLogDataStr(MachineNumber, ref EnrollNumber, ref VerifyMode,
                                 ref InOutMode, ref stringTime))
                         {
                             addLogtoList(ref zkLogs, MachineNumber, stringTime, EnrollNumber.ToString(), VerifyMode, _machine.IpAddress, Properties.Settings.Default.FACTORY);
                         }
                     }
                 }
-                zkem[Handle].Disconnect();
+                zkem.Disconnect();
             }
 
             return zkLogs;
@@ -103,7 +98,7 @@ namespace TaldaLix.Context
             // bad record does not stop the download.
             try
             {
-                _mLogs.Add(new MachineLog(Convert.ToDateTime(time), enrollNo.ToString(), machineNo, verifyMode, ipAddress, factory));
+                _mLogs.Add(new MachineLog(Convert.ToDateTime(time), enrollNo, machineNo, verifyMode, ipAddress, factory));
             }
             catch(Exception ex)
             {
