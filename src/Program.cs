@@ -30,7 +30,7 @@ namespace TaldaLix
         /// </summary>
         private static void CheckRegistry()
         {
-            List<object[]> reg = new List<object[]>();
+            List<object[]> reg;
             List<string> prefField = new List<string>();
             prefField.Add("SERVER");
             prefField.Add("DB");

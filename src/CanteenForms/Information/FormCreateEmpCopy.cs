@@ -161,7 +161,7 @@ namespace TaldaLix.CanteenForms.Information
                 // The account numbers are stored on the record straight away; the text box only
                 // displays them and is never read back on save.
                 this._EmployeeInfo.Acnos = f.GetBioAcnos;
-                this.TextBox_bioacno.Text = this._EmployeeInfo.Acnos.ToString();
+                this.TextBox_bioacno.Text = this._EmployeeInfo.Acnos;
             }
             f.Dispose();
         }
