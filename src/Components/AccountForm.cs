@@ -70,7 +70,7 @@ namespace TaldaLix.Components
         /// <summary>
         /// Toggles all 19 permission boxes through state_all.
         /// </summary>
-        private void CheckBox1_CheckedChanged(object sender, EventArgs e)
+        private void CheckBox_all_CheckedChanged(object sender, EventArgs e)
         {
             if (CheckBox_all.Checked)
             {
@@ -83,7 +83,7 @@ namespace TaldaLix.Components
 
         /// <summary>
         /// CheckBox_all itself is not set here, so calling this never re-enters
-        /// CheckBox1_CheckedChanged.
+        /// CheckBox_all_CheckedChanged.
         /// </summary>
         private void state_all(bool state)
         {
@@ -601,7 +601,7 @@ namespace TaldaLix.Components
             this.CheckBox_all.TabIndex = 17;
             this.CheckBox_all.Text = "Check all";
             this.CheckBox_all.UseVisualStyleBackColor = true;
-            this.CheckBox_all.CheckedChanged += new System.EventHandler(this.CheckBox1_CheckedChanged);
+            this.CheckBox_all.CheckedChanged += new System.EventHandler(this.CheckBox_all_CheckedChanged);
             // 
             // CheckBox_edit_profile
             // 
